@@ -5,11 +5,11 @@ using LANNOTRA;
 namespace LANNOTRA
 {
     /// <summary>
-    /// Adapter that hands every plug-in call to one frmCL204 window, created anew on each Execute.
+    /// Adapter that hands every plug-in call to one frm1050 window, created anew on each Execute.
     /// </summary>
     public class CL_204 : IPlugin
     {
-        private frmCL204 fio;
+        private frm1050 fio;
 
         public void Execute(CIO io, bool ifOffline,bool show)
         {
@@ -17,7 +17,7 @@ namespace LANNOTRA
             {
                 // A new form replaces any earlier one, so later calls reach only the latest
                 // window.
-                this.fio = new frmCL204(io, ifOffline);
+                this.fio = new frm1050(io, ifOffline);
 
                 // When show is false the form is built but stays hidden and only its fields are
                 // refreshed.

@@ -8,6 +8,7 @@ using System.Diagnostics;
 
 namespace LANNOTRA
 {
+    using Utility = global::Utility.Utility;
     public partial class IoMonitorForm : Form
     {
         /********************************************

@@ -1020,7 +1020,7 @@ namespace LANNOTRA
 			{
 				if (ID.IndexOf("DL1050") >= 0)
 				{
-					if (limitH[ChO2] > 0)
+					if (limitL[ChO2] > 0)
 					{
 						lbLAlarmO2.BackColor = Color.Red;
 					}
@@ -3531,7 +3531,6 @@ namespace LANNOTRA
             this.tbAI.Name = "tbAI";
             this.tbAI.Size = new System.Drawing.Size(830, 382);
             this.tbAI.Text = "AI";
-            this.tbAI.Click += new System.EventHandler(this.Clear_Low_Latch);
             // 
             // lbLAlarmO2
             // 

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 namespace LANNOTRA
 {
+    using Utility = global::Utility.Utility;
     public partial class frmDL103x : Form
     {
         /// <summary>
