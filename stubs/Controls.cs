@@ -42,6 +42,13 @@ namespace LANNOTRA
 
 		public static void Fit(Control c)
 		{
+			// each child control is named after its field, so it can be found by name like a designer control
+			foreach (System.Reflection.FieldInfo f in c.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+			{
+				Control child = f.GetValue(c) as Control;
+				if (child != null && child.Name == "")
+					child.Name = f.Name;
+			}
 			int w = 0, h = 0;
 			foreach (Control child in c.Controls)
 			{

@@ -106,6 +106,13 @@ namespace LANNOTRA
 			int index = offlineTitleList.IndexOf(title);
 			if (index < 0)
 			{
+				// a loaded file gets an empty line for each title it lacks, so its lists stay
+				// aligned with the module's, index by index, as the host's Modbus table is
+				if (operateMode == 1)
+				{
+					tempTitleList.Add(title);
+					tempDescList.Add("");
+				}
 				offlineTitleList.Add(title);
 				modGETTitleList.Add(title);
 				offlineCmdList.Add(cmd);
@@ -164,7 +171,10 @@ namespace LANNOTRA
 			log.Overwrite(lines);
 		}
 
-		/// <summary>Loads a summary file (title = description lines) to compare the module with.</summary>
+		/// <summary>
+		/// Loads a summary file (title = description lines) to compare the module with. On Modbus
+		/// the module's titles take the file's order, as the host's fixed Modbus table does.
+		/// </summary>
 		public void LoadCompare(string file)
 		{
 			foreach (string line in File.ReadAllLines(file))
@@ -178,6 +188,9 @@ namespace LANNOTRA
 				else if (n > 0)
 					module.configFirmware = line.Substring(n + 3);
 			}
+			if (useProtocol > 0)
+				foreach (string title in tempTitleList)
+					Keep(title, "", "");
 			operateMode = 1;
 		}
 

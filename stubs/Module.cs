@@ -74,8 +74,12 @@ namespace IOModule
 			highLimit = new float[aiCh];
 			latchLow = new bool[aiCh];
 			latchHigh = new bool[aiCh];
+			// the Fahrenheit channels start with the same limits as their Celsius twins
 			for (int n = 0; n < aiCh; n++)
-				highLimit[n] = 100;
+			{
+				lowLimit[n] = channels[n].EndsWith("F") ? 32 : 0;
+				highLimit[n] = channels[n].EndsWith("F") ? 212 : 100;
+			}
 		}
 
 		public double Offset(string key)
