@@ -119,6 +119,9 @@ namespace Example
 			form.FormClosed += delegate
 			{
 				timer.Stop();
+				// offline, the configuration made is saved as the .ini when the form closes
+				if (offline)
+					plugin.SaveOffline();
 				Shutdown(plugin, io);
 				Application.ExitThread();
 			};
