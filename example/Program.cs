@@ -48,7 +48,10 @@ namespace Example
 			if (id == "DL103x")
 				Application.Run(new frmDL103x(io, offline));
 			else if (id == "IoMonitor")
+			{
+				ReadModule(io);
 				Application.Run(new IoMonitorForm(io));
+			}
 			else
 				Run(CreatePlugin(id), io, offline);
 			return 0;
@@ -127,6 +130,21 @@ namespace Example
 			};
 			timer.Start();
 			Application.Run();
+		}
+
+		/// <summary>The host reads the channels and their alarm settings when it finds the module.</summary>
+		static void ReadModule(CIO io)
+		{
+			CmdDebug cmd = new CmdDebug("");
+			float value = 0;
+			short status = 0;
+			for (short ch = 0; ch < io.module.aiCh; ch++)
+			{
+				AIProtocol.ReadAI(io, ref cmd, ch, 0, 14, ref value, ref status);
+				AIProtocol.GetAI_ChAlarmMode(io, ref cmd, ch, ref status);
+				AIProtocol.GetSimpleAI_AlarmLimit(io, ref cmd, ch, 0, ref value);
+				AIProtocol.GetSimpleAI_AlarmLimit(io, ref cmd, ch, 1, ref value);
+			}
 		}
 
 		/// <summary>Reads module.settings (name=value per field of the module) whenever it changed.</summary>
