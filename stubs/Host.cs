@@ -32,12 +32,9 @@ namespace LANNOTRA
 		public short recStatus;
 	}
 
-	public class ModbusReg
+	/// <summary>A row of the Modbus table: the same columns as a DCON row.</summary>
+	public class ModbusReg : DCONReg
 	{
-		public string cmdName;
-		public string cmd;
-		public string rec;
-		public short recStatus;
 	}
 
 	public class CmdDebug
@@ -196,24 +193,20 @@ namespace LANNOTRA
 
 		public void SaveModbusPool(bool overwrite, bool onlyErrors)
 		{
-			List<string> lines = new List<string>();
-			foreach (ModbusReg r in modbusTable)
-				if (!onlyErrors || r.recStatus != 0)
-					lines.Add(r.cmdName + "\t" + r.cmd + "\t" + r.rec + "\t" + r.recStatus);
-			SavePool("modbus_pool.txt", overwrite, lines);
+			SavePool("modbus_pool.txt", overwrite, onlyErrors, modbusTable.ConvertAll(r => (DCONReg)r));
 		}
 
 		public void SaveDCONPool(bool overwrite, bool onlyErrors)
 		{
-			List<string> lines = new List<string>();
-			foreach (DCONReg r in dconTable)
-				if (!onlyErrors || r.recStatus != 0)
-					lines.Add(r.cmdName + "\t" + r.cmd + "\t" + r.rec + "\t" + r.recStatus);
-			SavePool("dcon_pool.txt", overwrite, lines);
+			SavePool("dcon_pool.txt", overwrite, onlyErrors, dconTable);
 		}
 
-		void SavePool(string fileName, bool overwrite, List<string> lines)
+		void SavePool(string fileName, bool overwrite, bool onlyErrors, List<DCONReg> rows)
 		{
+			List<string> lines = new List<string>();
+			foreach (DCONReg r in rows)
+				if (!onlyErrors || r.recStatus != 0)
+					lines.Add(r.cmdName + "\t" + r.cmd + "\t" + r.rec + "\t" + r.recStatus);
 			Log log = new Log(Path.Combine(Document.searchResultPath, "debug"), fileName);
 			if (overwrite)
 				log.OpenOverwrite("[" + module.ID + "]");
