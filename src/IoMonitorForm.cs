@@ -319,15 +319,15 @@ namespace LANNOTRA
 
         /// <summary>
         /// Shared by the Celsius limit boxes. The sender must be a TextBox whose Tag names its
-        /// Fahrenheit partner; a null Tag throws. Empty or non-numeric text leaves the partner
-        /// unchanged.
+        /// Fahrenheit partner; a null Tag throws. Only the focused box converts, so the partner's
+        /// handler writes nothing back; empty or non-numeric text leaves the partner unchanged.
         /// </summary>
         private void TempCToF(object sender, EventArgs e)
         {
             float temp = 0;
             System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)sender;
 
-            if (tb.Text != "" && Var.IsNumeric(tb.Text))
+            if (tb.Focused && tb.Text != "" && Var.IsNumeric(tb.Text))
             {
                 temp = Utility.CToF(Convert.ToSingle(tb.Text));
                 switch (tb.Tag.ToString())
@@ -353,14 +353,14 @@ namespace LANNOTRA
         }
 
         /// <summary>
-        /// Mirror of TempCToF. The Tag names the Celsius partner box.
+        /// Mirror of TempCToF. The Tag names the Celsius partner box; only the focused box converts.
         /// </summary>
         private void TempFToC(object sender, EventArgs e)
         {
             float temp = 0;
             System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)sender;
 
-            if (tb.Text != "" && Var.IsNumeric(tb.Text))
+            if (tb.Focused && tb.Text != "" && Var.IsNumeric(tb.Text))
             {
                 temp = Utility.FToC(Convert.ToSingle(tb.Text));
                 switch (tb.Tag.ToString())

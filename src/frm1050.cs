@@ -2444,15 +2444,14 @@ namespace LANNOTRA
 			}
 		}
 		/// <summary>
-		/// Copies a °C limit to its °F box, so 25 becomes "077.00". That change fires TempFToC,
-		/// which writes "025.00" back. The exchange stops once the formatted text no longer
-		/// changes.
+		/// Copies a °C limit the user is typing to its °F box, so 25 becomes "077.00". Only the
+		/// focused box converts, so the °F box's own handler writes nothing back under the caret.
 		/// </summary>
 		private void TempCToF(object sender, System.EventArgs e)
 		{
 			float value = 0;
 			TextBox tb = (TextBox)sender;
-			if (tb.Text != "" && Var.IsNumeric(tb.Text))
+			if (tb.Focused && tb.Text != "" && Var.IsNumeric(tb.Text))
 			{
 				value = Utility.Utility.CToF(Convert.ToSingle(tb.Text));
 				string tag = ((TextBox)sender).Tag.ToString();
@@ -2485,7 +2484,7 @@ namespace LANNOTRA
 		{
 			float value = 0;
 			TextBox tb = (TextBox)sender;
-			if (tb.Text != "" && Var.IsNumeric(tb.Text))
+			if (tb.Focused && tb.Text != "" && Var.IsNumeric(tb.Text))
 			{
 				value = Utility.Utility.FToC(Convert.ToSingle(tb.Text));
 				string tag = ((TextBox)sender).Tag.ToString();

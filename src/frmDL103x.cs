@@ -528,14 +528,14 @@ namespace LANNOTRA
         }
 
         /// <summary>
-        /// Mirrors a Celsius limit box into its Fahrenheit twin. Empty or non-numeric text is
-        /// ignored, so the twin keeps its last value.
+        /// Mirrors a Celsius limit box the user is typing in into its Fahrenheit twin. Empty or
+        /// non-numeric text is ignored, so the twin keeps its last value.
         /// </summary>
         private void TempCToF(object sender, EventArgs e)
         {
             float tmp = 0;
             TextBox tb = (TextBox)sender;
-            if (tb.Text != "" && Var.IsNumeric(tb.Text))
+            if (tb.Focused && tb.Text != "" && Var.IsNumeric(tb.Text))
             {
                 tmp = Utility.CToF(Convert.ToSingle(tb.Text));
                                 
@@ -560,14 +560,14 @@ namespace LANNOTRA
         }
 
         /// <summary>
-        /// This is the reverse of TempCToF. Writing the twin's Text can fire that box's own
-        /// handler, so values may bounce between the pair, with float rounding applied each way.
+        /// This is the reverse of TempCToF. Only the focused box converts, so the twin's own
+        /// handler writes nothing back into the box being typed in.
         /// </summary>
         private void TempFToC(object sender, EventArgs e)
         {
             float tmp = 0;
             TextBox tb = (TextBox)sender;
-            if (tb.Text != "" && Var.IsNumeric(tb.Text))
+            if (tb.Focused && tb.Text != "" && Var.IsNumeric(tb.Text))
             {
                 tmp = Utility.FToC(Convert.ToSingle(tb.Text));
 

@@ -151,6 +151,19 @@ namespace Tests
 			});
 		}
 
+		[Fact]
+		public void DL103xTypedLimitsKeepTheirTextAndConvertTheirTwin()
+		{
+			CIO io = Host.CreateIO("DL103x", 0);
+			Shown(new frmDL103x(io, false), f =>
+			{
+				Ui.Keys(Find<TextBox>(f, "txtLLimitTempC"), "25");
+				Ui.Keys(Find<TextBox>(f, "txtHLimitDewF"), "212");
+				string[] boxes = { "txtLLimitTempC", "txtLLimitTempF", "txtHLimitDewF", "txtHLimitDewC" };
+				Assert.Equal(new[] { "25", "077.00", "212", "100.00" }, boxes.Select(b => Find<TextBox>(f, b).Text));
+			});
+		}
+
 		static void SendTVOC(CIO io, double value)
 		{
 			CmdDebug cmd = new CmdDebug("SetTVOCOffset");
@@ -219,12 +232,12 @@ namespace Tests
 				string[][] pairs = { new[] { "TempC", "TempF" }, new[] { "DewC", "DewF" } };
 				foreach (string[] p in pairs)
 				{
-					Find<TextBox>(f, "txtLLimit" + p[0]).Text = "25";
-					Find<TextBox>(f, "txtHLimit" + p[0]).Text = "100";
+					Ui.Keys(Find<TextBox>(f, "txtLLimit" + p[0]), "25");
+					Ui.Keys(Find<TextBox>(f, "txtHLimit" + p[0]), "100");
 					Assert.Equal("077.00", Find<TextBox>(f, "txtLLimit" + p[1]).Text);
 					Assert.Equal("212.00", Find<TextBox>(f, "txtHLimit" + p[1]).Text);
-					Find<TextBox>(f, "txtLLimit" + p[1]).Text = "50";
-					Assert.Equal("010.00", Find<TextBox>(f, "txtLLimit" + p[0]).Text);
+					Ui.Keys(Find<TextBox>(f, "txtLLimit" + p[1]), "50");
+					Assert.Equal(new[] { "010.00", "50" }, new[] { Find<TextBox>(f, "txtLLimit" + p[0]).Text, Find<TextBox>(f, "txtLLimit" + p[1]).Text });
 					Find<ComboBox>(f, "cboMode" + p[0]).SelectedIndex = 2;
 					Assert.Equal(2, Find<ComboBox>(f, "cboMode" + p[1]).SelectedIndex);
 					Find<ComboBox>(f, "cboMode" + p[1]).SelectedIndex = 1;
@@ -239,7 +252,7 @@ namespace Tests
 			CIO io = Host.CreateIO("IoMonitor", 0);
 			Shown(new IoMonitorForm(io), f =>
 			{
-				Find<TextBox>(f, "txtLLimitTempC").Text = "25";
+				Ui.Keys(Find<TextBox>(f, "txtLLimitTempC"), "25");
 				Find<TextBox>(f, "txtLLimitTempC").Text = "";
 				Assert.Equal("077.00", Find<TextBox>(f, "txtLLimitTempF").Text);
 			});

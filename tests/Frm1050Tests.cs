@@ -9,7 +9,7 @@ namespace Tests
 	{
 		static void Type(Ui ui, string box, string text)
 		{
-			ui.Get<TextBox>(box).Text = text;
+			Ui.Keys(ui.Get<TextBox>(box), text);
 		}
 
 		static void Mode(Ui ui, string combo, int index)
@@ -254,7 +254,7 @@ namespace Tests
 				for (int n = 0; n < pairs.GetLength(0); n++)
 				{
 					Type(ui, pairs[n, 0], pairs[n, 1]);
-					Assert.Equal(pairs[n, 3], ui.Text(pairs[n, 2]));
+					Assert.Equal(new[] { pairs[n, 1], pairs[n, 3] }, new[] { ui.Text(pairs[n, 0]), ui.Text(pairs[n, 2]) });
 				}
 
 				Mode(ui, "cboModeTempC", 2);

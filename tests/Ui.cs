@@ -66,6 +66,20 @@ namespace Tests
 			Click(Get<Control>(name));
 		}
 
+		/// <summary>Shows the box's tab, focuses it, selects its text and types one key at a time at the caret.</summary>
+		public static void Keys(TextBox box, string text)
+		{
+			TabPage page = box.Parent as TabPage;
+			if (page != null)
+				((TabControl)page.Parent).SelectedTab = page;
+			Pump();
+			Xunit.Assert.True(box.Focus());
+			box.SelectAll();
+			foreach (char c in text)
+				box.SelectedText = c.ToString();
+			Pump();
+		}
+
 		public void Dispose()
 		{
 			if (!form.IsDisposed)
