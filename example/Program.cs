@@ -2,9 +2,10 @@
 // module stand-in and the CIO on it, creates the plug-in through IPlugin, polls it, and shuts it
 // down when its window closes.
 //
-// Example.exe [ID] [protocol] [--offline] [--path DIR] [--lang NAME] [--compare FILE]
+// Example.exe [ID] [protocol] [--offline] [--remote] [--path DIR] [--lang NAME] [--compare FILE]
 //   ID        DL1050 (default), CL204, CL250, an ID with WF or BLE (protocol 2), DL103x or IoMonitor
 //   protocol  0 DCON (default), 1 Modbus, 2 Wi-Fi/BLE
+//   --remote  with --offline: the remote offline configuration, with comment lines for the .ini
 using System;
 using System.Globalization;
 using System.IO;
@@ -25,11 +26,14 @@ namespace Example
 			string id = "DL1050";
 			int protocol = 0;
 			bool offline = false;
+			bool remote = false;
 			string compare = null;
 			for (int n = 0, pos = 0; n < args.Length; n++)
 			{
 				if (args[n] == "--offline")
 					offline = true;
+				else if (args[n] == "--remote")
+					remote = true;
 				else if (args[n] == "--path")
 					Document.searchResultPath = args[++n];
 				else if (args[n] == "--lang")
@@ -42,6 +46,7 @@ namespace Example
 					protocol = int.Parse(args[n]);
 			}
 			CIO io = CreateIO(id, protocol);
+			io.isRemote = remote;
 			if (compare != null)
 				io.LoadCompare(compare);
 

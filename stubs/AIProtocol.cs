@@ -63,8 +63,6 @@ namespace LANNOTRA
 
 		public static short ReadAI(CIO io, ref CmdDebug cmd, short ch, short mode, int type, ref float value, ref short status)
 		{
-			if (ch < 0 || ch >= io.module.aiCh)
-				return -1;
 			value = io.module.Reading(ch);
 			if (io.useProtocol > 0)
 				value = ModbusMap.ToHundredths(value);

@@ -121,7 +121,6 @@ namespace ConfigCtrl
 		{
 			this.io = io;
 			Fill();
-			TT = 0;
 			FF = io.module.format;
 			io.FF = FF;
 		}
@@ -155,10 +154,7 @@ namespace ConfigCtrl
 			m.protocol = protocol;
 			m.address = address;
 			if (protocolChanged)
-			{
 				io.wantSetProtocol = protocol;
-				EventCenter.ChangeProtocol(protocol);
-			}
 			return (short)(changed ? 1 : 0);
 		}
 
@@ -399,13 +395,15 @@ namespace dipSWCtrl
 			this.io = io;
 			switches = new Panel[count];
 			on = new bool[count];
+			// 13 px a switch, switch 1 lowest: the form stacks its taller labels at these heights, each behind
+			// the one added before it, so every label's text, at its top, stays uncovered
 			for (int n = 0; n < count; n++)
 			{
-				int k = n;
+				int k = n, y = (count - 1 - n) * 13;
 				if (showNumbers)
-					Controls.Add(new Label { Text = (n + 1).ToString(), Location = new Point(0, 4 + n * 24), AutoSize = true });
-				switches[n] = new Panel { BackColor = color, Location = new Point(20, 4 + n * 24), Size = new Size(40, 16) };
-				switches[n].Paint += (s, e) => e.Graphics.FillRectangle(Brushes.White, on[k] ? 22 : 2, 2, 16, 12);
+					Controls.Add(new Label { Text = (n + 1).ToString(), Location = new Point(0, y), AutoSize = true });
+				switches[n] = new Panel { BackColor = color, Location = new Point(20, 1 + y), Size = new Size(40, 11) };
+				switches[n].Paint += (s, e) => e.Graphics.FillRectangle(Brushes.White, on[k] ? 22 : 2, 2, 16, 7);
 				Controls.Add(switches[n]);
 			}
 			CtrlUi.Fit(this);
@@ -428,11 +426,7 @@ namespace dipSWCtrl
 				on[n] = n < d.Length && d[n] == 1;
 				switches[n].Invalidate();
 			}
-			fmt = dip[0] == 1 ? 0 : 1;
 			cfg = dip[1] != 1;
-			addr = 128 + (dip[2] == 1 ? 16 : 0);
-			usePriratorComm = dip[3] == 1;
-			typeCode = 0;
 		}
 	}
 }

@@ -83,6 +83,9 @@ namespace LANNOTRA
 			this.module = module;
 			useProtocol = protocol;
 			wantSetProtocol = protocol;
+			// the module answers on the protocol it is found on; Wi-Fi/BLE (2) is not one of its own
+			if (protocol < 2)
+				module.protocol = protocol;
 			FF = module.format;
 		}
 
@@ -226,12 +229,6 @@ namespace LANNOTRA
 			Console.Error.WriteLine(source + ": " + msg);
 			if (ExceptionEvent != null)
 				ExceptionEvent(source, msg);
-		}
-
-		public static void ChangeProtocol(int protocol)
-		{
-			if (ProtocolChangedEvent != null)
-				ProtocolChangedEvent(protocol);
 		}
 	}
 

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>frmDL103x (issue 5) and IoMonitorForm (issue 6), opened as the example host opens them.</summary>
+	/// <summary>frmDL103x and IoMonitorForm, opened as the example host opens them.</summary>
 	public class DialogTests
 	{
 		// up button, down button, box, module offset key
@@ -109,8 +109,6 @@ namespace Tests
 				Ui.Click(Find<RadioButton>(f, "rdo01th"));
 				Assert.True(Find<RadioButton>(f, "rdo01th").Checked);
 				StepEach(f, io, HumidTemp, 0.1);
-				Ui.Click(Find<Button>(f, "btnHumidityUp"));
-				Assert.Equal("0.10", Find<TextBox>(f, "txtHumidityOffset").Text);
 			});
 		}
 

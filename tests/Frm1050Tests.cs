@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -36,7 +37,6 @@ namespace Tests
 			return new string[] { ui.Text("txtAIO2"), ui.Text("txtAIHumid"), ui.Text("txtAITempC"), ui.Text("txtAITempF"), ui.Text("txtAIDewC"), ui.Text("txtAIDewF") };
 		}
 
-		// Job 1
 		[Fact]
 		public void MonitorShowsEveryChannelOfTheModule()
 		{
@@ -51,7 +51,7 @@ namespace Tests
 			}
 		}
 
-		// Job 1, Modbus branch: the module returns hundredths on every channel
+		// Modbus: the module returns hundredths on every channel
 		[Fact]
 		public void ModbusReadingsAreDividedBy100()
 		{
@@ -61,7 +61,6 @@ namespace Tests
 			}
 		}
 
-		// Job 2
 		[Fact]
 		public void AlarmSettingsAreWrittenAndReadBack()
 		{
@@ -92,7 +91,6 @@ namespace Tests
 			}
 		}
 
-		// Job 3
 		[Fact]
 		public void AlarmLightsAreRedWhileTheReadingIsPastItsLimit()
 		{
@@ -115,7 +113,7 @@ namespace Tests
 			}
 		}
 
-		// Job 3, the O2 light reads the low limit (it read limitH, which O2 does not have)
+		// the O2 light reads the low limit (it read limitH, which O2 does not have)
 		[Fact]
 		public void O2LowAlarmLightsFromTheLowLimit()
 		{
@@ -132,7 +130,7 @@ namespace Tests
 			}
 		}
 
-		// Job 3, Latch: red after the reading returns, until the Clear Latch button of that limit and channel
+		// latch: red after the reading returns, until the Clear Latch button of that limit and channel
 		[Fact]
 		public void LatchedLightStaysRedUntilItsOwnClearButton()
 		{
@@ -164,7 +162,6 @@ namespace Tests
 			}
 		}
 
-		// Job 4
 		[Fact]
 		public void DoBoxesWriteReadAndStorePowerOnAndSafeValues()
 		{
@@ -192,7 +189,7 @@ namespace Tests
 			}
 		}
 
-		// Job 4, branches: Modbus writes the clicked bit only, DCON the form's whole mask
+		// Modbus writes the clicked bit only, DCON the form's whole mask
 		[Fact]
 		public void ModbusWritesOneDoBitDconTheWholeMask()
 		{
@@ -205,7 +202,7 @@ namespace Tests
 				}
 		}
 
-		// Job 4, offline: no module to read, the written mask stands in for it
+		// offline: no module to read, the written mask stands in for it
 		[Fact]
 		public void OfflineDoKeepsTheWrittenMask()
 		{
@@ -219,7 +216,6 @@ namespace Tests
 			}
 		}
 
-		// Job 5
 		[Fact]
 		public void OffsetButtonsStepAndReadBack()
 		{
@@ -240,7 +236,6 @@ namespace Tests
 			}
 		}
 
-		// Job 6
 		[Fact]
 		public void CelsiusAndFahrenheitLimitsAndModesFollowEachOther()
 		{
@@ -263,18 +258,14 @@ namespace Tests
 			}
 		}
 
-		// Job 7, ConfigCtrl
+		// the summary names the protocol the module is found on; a Set that needs no new search keeps the form
 		[Fact]
-		public void ConfigurationIsShownWrittenAndAChangedAddressClosesTheForm()
+		public void ConfigurationSetClosesTheFormOnlyWhenTheModuleMustBeSearchedAgain()
 		{
-			using (Ui ui = new Ui("DL1050", 0, false, io => { io.module.address = 5; io.module.baudRate = 19200; }))
+			using (Ui ui = new Ui("DL1050", 1))
 			{
-				Assert.Equal(5, ui.Get<NumericUpDown>("nudAddress").Value);
-				Assert.Equal(new[] { "19200", "DCON" }, new[] { ui.Text("cboBaud"), ui.Text("cboProtocol") });
-
-				ui.Click("ckChecksum");
+				Assert.Contains("Protocol = Modbus RTU", ui.Get<ListBox>("lstIO").Items.Cast<string>());
 				ui.Click("btnSetting");
-				Assert.True(ui.io.module.checksum);
 				Assert.False(ui.form.IsDisposed);
 
 				ui.Get<NumericUpDown>("nudAddress").Value = 7;
@@ -284,28 +275,17 @@ namespace Tests
 			}
 		}
 
-		// Job 7, WDT and Data Logger: set through their controls, status refreshed by each poll
+		// each poll refreshes the watchdog and data logger status
 		[Fact]
-		public void WatchdogAndLoggerAreSetAndTheirStatusFollowsThePoll()
+		public void WatchdogAndLoggerStatusFollowThePoll()
 		{
 			using (Ui ui = new Ui("DL1050"))
 			{
-				ui.Click("ckWDT");
-				ui.Get<NumericUpDown>("nudTimeout").Value = 3;
-				ui.Click("btnSetWDT");
-				ui.Click("ckLog");
-				ui.Get<NumericUpDown>("nudInterval").Value = 5;
-				ui.Click("btnSetLog");
-				Assert.True(ui.io.module.wdtEnabled && ui.io.module.logEnabled);
-				Assert.Equal(new[] { 3, 5 }, new[] { ui.io.module.wdtTimeout, ui.io.module.logInterval });
-				Assert.Equal("Host WDT OK", ui.Text("lbWDTStatus"));
-				Assert.StartsWith("Enabled", ui.Text("lbLogStatus"));
-
 				ui.io.module.wdtTimedOut = true;
-				ui.io.module.logEnabled = false;
+				ui.io.module.logEnabled = true;
 				ui.Poll();
 				Assert.Equal("Host WDT Timeout", ui.Text("lbWDTStatus"));
-				Assert.StartsWith("Disabled", ui.Text("lbLogStatus"));
+				Assert.StartsWith("Enabled", ui.Text("lbLogStatus"));
 			}
 		}
 

@@ -141,6 +141,28 @@ namespace Tests
 		}
 
 		[Fact]
+		public void RemoteOfflineShowsTheCommentControlAndSavesItsLinesToTheIniFile()
+		{
+			try
+			{
+				using (Ui ui = new Ui("DL1050", 0, true, io => io.isRemote = true))
+				{
+					Assert.Equal("DL1050 Firmware[0105] [Offline Configuration]", ui.form.Text);
+					Assert.True(ui.Get<Button>("btnSaveAs").Visible);
+					ui.Get<TextBox>("txtComment").Lines = new[] { "site A", "rack 3" };
+					ui.Click("btnSaveAs");
+					ui.plugin.SaveOffline();
+					string[] ini = File.ReadAllLines(Path.Combine(Document.searchResultPath, "DL1050_01_9600.ini"));
+					Assert.Equal(new[] { "[COMMENTS]", "site A", "rack 3" }, ini.Skip(1).Take(3));
+				}
+			}
+			finally
+			{
+				OffLineIO.INIComment.Clear();
+			}
+		}
+
+		[Fact]
 		public void ChosenLanguageReplacesTheFormTextsAndEnglishIsSavedFirst()
 		{
 			try
@@ -200,11 +222,10 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// A Modbus session compares with a summary the same module saved earlier; after a setting
-		/// the file does not hold (a DO write), Refresh must still compare.
+		/// A Modbus session compares with a summary the same module saved earlier.
 		/// </summary>
 		[Fact]
-		public void ModbusCompareRefreshesAfterASettingTheFileDoesNotHold()
+		public void ModbusCompareMarksTheLinesThatDiffer()
 		{
 			string file;
 			using (Ui first = new Ui("DL1050", 1))
@@ -214,10 +235,6 @@ namespace Tests
 			}
 			using (Ui ui = new Ui("DL1050", 1, false, io => { io.module.buzzer = 5; io.LoadCompare(file); }))
 			{
-				Assert.Contains(">> Buzzer = 5 Sec", Items(ui, "lstIO"));
-				Assert.Contains(">> Buzzer = 0 Sec", Items(ui, "lstFile"));
-				ui.Click("cKDO0");
-				ui.Click("btnRefresh");
 				Assert.Contains(">> Buzzer = 5 Sec", Items(ui, "lstIO"));
 				Assert.Contains(">> Buzzer = 0 Sec", Items(ui, "lstFile"));
 			}

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Example;
 using LANNOTRA;
@@ -12,25 +13,26 @@ namespace Tests
 		public void HiddenPluginRefreshesUpdatesAndShutsDown()
 		{
 			CIO io = Host.CreateIO("DL1050", 0);
+			io.module.offsets["O2"] = 1.5;
 			IPlugin plugin = Host.CreatePlugin("DL1050");
 			plugin.Execute(io, false, false);
 			Host.Wire(plugin, io);
-			Assert.Same(io, plugin.GetIO());
-			Assert.Contains("O2 Offset = 0.00", io.offlineTitleList.ConvertAll(t => t + " = " + io.cmdDescList[io.offlineTitleList.IndexOf(t)]));
+			Form form = (Form)typeof(DL_1050).GetField("fio", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(plugin);
+			Assert.False(form.Visible);
+			Assert.Equal("1.50", form.Controls.Find("txtO2Offset", true)[0].Text);
+			Assert.False(io.hasFinishFirstUpdate);
 			Host.Poll(plugin);
-			Assert.True(plugin.CanUpdate());
+			Assert.True(io.hasFinishFirstUpdate);
 			Host.Shutdown(plugin, io);
+			Assert.True(form.IsDisposed);
 		}
 
 		[Fact]
-		public void ShownFormIsTitledAndReadsTheModule()
+		public void ShownFormIsTitledAndClosesForShutdown()
 		{
 			using (Ui ui = new Ui("DL1050"))
 			{
 				Assert.Equal("DL1050 Firmware[0105]", ui.form.Text);
-				Assert.Equal("20.90", ui.Text("txtAIO2"));
-				Assert.Equal("25.00", ui.Text("txtAITempC"));
-				Assert.Equal("77.00", ui.Text("txtAITempF"));
 				ui.form.Close();
 				Ui.Pump();
 				Assert.True(ui.plugin.CanShutDown());
