@@ -53,7 +53,6 @@ namespace LANNOTRA
 		{
 			InitializeComponent();
 			Io = io;
-			EventCenter.ProtocolChangedEvent += new EventCenter.ProtocolChangedHandler(OnProtocolChanged);
 			canShutdown = false;
 		}
 

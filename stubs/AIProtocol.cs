@@ -65,7 +65,7 @@ namespace LANNOTRA
 		{
 			value = io.module.Reading(ch);
 			if (io.useProtocol > 0)
-				value = ModbusMap.ToHundredths(value);
+				value = (float)Math.Round(value * 100);
 			status = 0;
 			return Read(io, cmd, "RA", 0, ch, value.ToString("0.00"));
 		}

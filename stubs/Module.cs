@@ -166,14 +166,9 @@ namespace IOModule
 
 namespace Modbus
 {
-	/// <summary>Modbus side of the module stand-in: AI values in hundredths and the frame of a command.</summary>
+	/// <summary>Modbus side of the module stand-in: the frame of a command.</summary>
 	public static class ModbusMap
 	{
-		public static float ToHundredths(float v)
-		{
-			return (float)Math.Round(v * 100);
-		}
-
 		/// <summary>Address, function (3 read, 6 write), register and value, in hex.</summary>
 		public static string Frame(int address, bool write, int register, int value)
 		{
