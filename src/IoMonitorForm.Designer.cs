@@ -53,6 +53,7 @@ namespace LANNOTRA
 		{
 			InitializeComponent();
 			Io = io;
+			EventCenter.ProtocolChangedEvent += new EventCenter.ProtocolChangedHandler(OnProtocolChanged);
 			canShutdown = false;
 		}
 
