@@ -804,9 +804,10 @@ namespace LANNOTRA
             short low = 0;
             cmd = new CmdDebug("SetBuzzerInterval");
 
-            // Convert.ToInt16 throws on empty or non-numeric text, and nothing here catches it.
+            // Text that is not a whole number sends nothing; the read below shows the module's value.
             // The label gives the range as 0 to 250 seconds.
-            ret = AIProtocol.SetDL30xBuzzer(gIO, ref cmd, Convert.ToInt16(txtBuzzer.Text));
+            if (short.TryParse(txtBuzzer.Text, out short interval))
+                ret = AIProtocol.SetDL30xBuzzer(gIO, ref cmd, interval);
 
 			GetAlarmConfig();
 		}
@@ -1239,9 +1240,8 @@ namespace LANNOTRA
 		private void btnHumidityUp_Click(object sender, System.EventArgs e)
 		{
 			Var.waitFlag = true;
-			if (Var.waitReady())
+			if (Var.waitReady() && double.TryParse(this.txtHumidityOffset.Text, out double value))
 			{
-				double value = Convert.ToDouble(this.txtHumidityOffset.Text);
 				if (rdo1.Checked)
 					value = value + 1;
 				else
@@ -1270,9 +1270,8 @@ namespace LANNOTRA
 		private void btnHumidityDown_Click(object sender, System.EventArgs e)
 		{
 			Var.waitFlag = true;
-			if (Var.waitReady())
+			if (Var.waitReady() && double.TryParse(this.txtHumidityOffset.Text, out double value))
 			{
-				double value = Convert.ToDouble(this.txtHumidityOffset.Text);
 				if (rdo1.Checked)
 					value--;
 				else
@@ -1290,9 +1289,8 @@ namespace LANNOTRA
 		private void btnTemperatureUp_Click(object sender, EventArgs e)
 		{
 			Var.waitFlag = true;
-			if (Var.waitReady())
+			if (Var.waitReady() && double.TryParse(this.txtTemperatureOffset.Text, out double value))
 			{
-				double value = Convert.ToDouble(this.txtTemperatureOffset.Text);
 				if (rdo1.Checked)
 					value++;
 				else
@@ -1321,9 +1319,8 @@ namespace LANNOTRA
 		private void btnTemperatureDown_Click(object sender, EventArgs e)
 		{
 			Var.waitFlag = true;
-			if (Var.waitReady())
+			if (Var.waitReady() && double.TryParse(this.txtTemperatureOffset.Text, out double value))
 			{
-				double value = Convert.ToDouble(this.txtTemperatureOffset.Text);
 				if (rdo1.Checked)
 					value--;
 				else
@@ -2318,9 +2315,8 @@ namespace LANNOTRA
 		private void SetO2Offset(object sender, System.EventArgs e)
 		{
 			Var.waitFlag = true;
-			if (Var.waitReady())
+			if (Var.waitReady() && double.TryParse(this.txtO2Offset.Text, out double value))
 			{
-				double value = Convert.ToDouble(this.txtO2Offset.Text);
 				string tag = ((Button)sender).Tag.ToString();
 				if (tag == "0")
 				{

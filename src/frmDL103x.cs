@@ -82,9 +82,8 @@ namespace LANNOTRA
         {
             Var.waitFlag = true;
 
-            if (Var.waitReady())
+            if (Var.waitReady() && double.TryParse(txtTVOCOffset.Text, out double offset))
             {
-                double offset = Convert.ToDouble(txtTVOCOffset.Text);
                 string tag = ((Button)sender).Tag.ToString();
 
                 if (tag == "0")
@@ -137,9 +136,8 @@ namespace LANNOTRA
         {
             Var.waitFlag = true;
 
-            if (Var.waitReady())
+            if (Var.waitReady() && double.TryParse(txtHCHOOffset.Text, out double offset))
             {
-                double offset = Convert.ToDouble(txtHCHOOffset.Text);
                 string tag = ((Button)sender).Tag.ToString();
 
                 if (tag == "0")
@@ -218,12 +216,12 @@ namespace LANNOTRA
         }
 
         /// <summary>
-        /// The text is parsed before SetPMOffset raises the wait flag. A parse failure therefore
-        /// throws without touching the flag, unlike the Tag-based handlers.
+        /// The text is parsed before SetPMOffset raises the wait flag. Text that does not parse
+        /// sends nothing and leaves the flag untouched.
         /// </summary>
         private void btnPM_Up_Offset_Click(object sender, EventArgs e)
         {
-            double offset = Convert.ToDouble(txtPMOffset.Text);
+            if (!double.TryParse(txtPMOffset.Text, out double offset)) return;
 
             if (rdo10.Checked)
                 offset = offset + 10.0;
@@ -235,7 +233,7 @@ namespace LANNOTRA
 
         private void btnPM_Down_Offset_Click(object sender, EventArgs e)
         {
-            double offset = Convert.ToDouble(txtPMOffset.Text);
+            if (!double.TryParse(txtPMOffset.Text, out double offset)) return;
 
             if (rdo10.Checked)
                 offset = offset - 10.0;
@@ -247,7 +245,7 @@ namespace LANNOTRA
 
         private void btnPM1_Up_Offset_Click(object sender, EventArgs e)
         {
-            double offset = Convert.ToDouble(txtPM1Offset.Text);
+            if (!double.TryParse(txtPM1Offset.Text, out double offset)) return;
 
             if (rdo10.Checked)
                 offset = offset + 10.0;
@@ -259,7 +257,7 @@ namespace LANNOTRA
 
         private void btnPM1_Down_Offset_Click(object sender, EventArgs e)
         {
-            double offset = Convert.ToDouble(txtPM1Offset.Text);
+            if (!double.TryParse(txtPM1Offset.Text, out double offset)) return;
 
             if (rdo10.Checked)
                 offset = offset - 10.0;
@@ -271,7 +269,7 @@ namespace LANNOTRA
 
         private void btnPM10_Up_Offset_Click(object sender, EventArgs e)
         {
-            double offset = Convert.ToDouble(txtPM10Offset.Text);
+            if (!double.TryParse(txtPM10Offset.Text, out double offset)) return;
 
             if (rdo10.Checked)
                 offset = offset + 10.0;
@@ -283,7 +281,7 @@ namespace LANNOTRA
 
         private void btnPM10_Down_Offset_Click(object sender, EventArgs e)
         {
-            double offset = Convert.ToDouble(txtPM10Offset.Text);
+            if (!double.TryParse(txtPM10Offset.Text, out double offset)) return;
 
             if (rdo10.Checked)
                 offset = offset - 10.0;
@@ -297,9 +295,8 @@ namespace LANNOTRA
         {
             Var.waitFlag = true;
 
-            if (Var.waitReady())
+            if (Var.waitReady() && double.TryParse(txtCO2Offset.Text, out double offset))
             {
-                double offset = Convert.ToDouble(txtCO2Offset.Text);
                 string tag = ((Button)sender).Tag.ToString();
 
                 if (tag == "0")
@@ -345,9 +342,8 @@ namespace LANNOTRA
         {
             Var.waitFlag = true;
 
-            if (Var.waitReady())
+            if (Var.waitReady() && double.TryParse(txtCOOffset.Text, out double offset))
             {
-                double offset = Convert.ToDouble(txtCOOffset.Text);
                 string tag = ((Button)sender).Tag.ToString();
 
                 if (tag == "0")
@@ -397,9 +393,8 @@ namespace LANNOTRA
         {
             Var.waitFlag = true;
 
-            if (Var.waitReady())
+            if (Var.waitReady() && double.TryParse(txtHumidityOffset.Text, out double offset))
             {
-                double offset = Convert.ToDouble(txtHumidityOffset.Text);
 
                 // Example: a box showing 2.50 with rdo01th checked sends 2.6.
                 if (rdo1th.Checked)
@@ -437,9 +432,8 @@ namespace LANNOTRA
         {
             Var.waitFlag = true;
 
-            if (Var.waitReady())
+            if (Var.waitReady() && double.TryParse(txtHumidityOffset.Text, out double offset))
             {
-                double offset = Convert.ToDouble(txtHumidityOffset.Text);
 
                 if (rdo1th.Checked)
                     offset = offset - 1.0;
@@ -465,9 +459,8 @@ namespace LANNOTRA
         {
             Var.waitFlag = true;
 
-            if (Var.waitReady())
+            if (Var.waitReady() && double.TryParse(txtTemperatureOffset.Text, out double offset))
             {
-                double offset = Convert.ToDouble(txtTemperatureOffset.Text);
 
                 if (rdo1th.Checked)
                     offset = offset + 1.0;
@@ -506,9 +499,8 @@ namespace LANNOTRA
         {
             Var.waitFlag = true;
 
-            if (Var.waitReady())
+            if (Var.waitReady() && double.TryParse(txtTemperatureOffset.Text, out double offset))
             {
-                double offset = Convert.ToDouble(txtTemperatureOffset.Text);
 
                 if (rdo1th.Checked)
                     offset = offset - 1.0;

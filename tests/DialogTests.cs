@@ -89,6 +89,23 @@ namespace Tests
 		}
 
 		[Fact]
+		public void DL103xStepOnAnEmptyOrTextOffsetBoxSendsNothingAndLowersTheWaitFlag()
+		{
+			CIO io = Host.CreateIO("DL103x", 0);
+			Shown(new frmDL103x(io, false), f =>
+			{
+				foreach (string[] r in Gas.Concat(HumidTemp))
+				{
+					Find<TextBox>(f, r[2]).Text = r[2] == "txtCOOffset" ? "x" : "";
+					Ui.Click(Find<Button>(f, r[0]));
+					Ui.Click(Find<Button>(f, r[1]));
+					Assert.Equal(0, io.module.Offset(r[3]), 6);
+					Assert.False(Var.waitFlag);
+				}
+			});
+		}
+
+		[Fact]
 		public void DL103xStep10MovesEveryGasOffsetByTen()
 		{
 			CIO io = Host.CreateIO("DL103x", 0);

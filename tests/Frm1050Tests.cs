@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using LANNOTRA;
 using Xunit;
 
 namespace Tests
@@ -83,6 +84,12 @@ namespace Tests
 				Assert.Equal(new[] { 5f, 30f, 41f, 86f }, new[] { ui.io.module.lowLimit[4], ui.io.module.highLimit[4], ui.io.module.lowLimit[5], ui.io.module.highLimit[5] });
 				Assert.Equal(12, ui.io.module.buzzer);
 				Assert.False(ui.Get<Panel>("panelDO").Enabled);
+
+				Type(ui, "txtBuzzer", "x");
+				ui.Click("btnSetAlarm");
+				Assert.Equal(12, ui.io.module.buzzer);
+				Assert.Equal("12", ui.Text("txtBuzzer"));
+				Assert.False(Var.waitFlag);
 
 				Mode(ui, "cboModeO2", 0);
 				Mode(ui, "cboModeDewF", 0);
@@ -231,6 +238,12 @@ namespace Tests
 				ui.Click("btnTemperatureUp");
 				Assert.Equal(new[] { "0.90", "0.90", "-0.90" }, new[] { ui.Text("txtO2Offset"), ui.Text("txtHumidityOffset"), ui.Text("txtTemperatureOffset") });
 				Assert.Equal(new[] { 0.9, 0.9, -0.9 }, new[] { ui.io.module.Offset("O2"), ui.io.module.Offset("Humidity"), ui.io.module.Offset("Temperature") });
+				foreach (string box in new[] { "txtO2Offset", "txtHumidityOffset", "txtTemperatureOffset" })
+					ui.Get<TextBox>(box).Text = "";
+				foreach (string button in new[] { "btnO2_Up_Offset", "btnHumidityUp", "btnHumidityDown", "btnTemperatureUp", "btnTemperatureDown" })
+					ui.Click(button);
+				Assert.Equal(new[] { 0.9, 0.9, -0.9 }, new[] { ui.io.module.Offset("O2"), ui.io.module.Offset("Humidity"), ui.io.module.Offset("Temperature") });
+				Assert.False(Var.waitFlag);
 				ui.Poll();
 				Assert.Equal(new[] { "21.80", "50.90", "24.10" }, new[] { ui.Text("txtAIO2"), ui.Text("txtAIHumid"), ui.Text("txtAITempC") });
 			}
