@@ -409,8 +409,8 @@ namespace LANNOTRA
 			this.Name = "IoMonitorForm";
 			this.Text = "IoMonitor";
 			this.Load += new System.EventHandler(this.IoMonitorForm_Load);
-			this.Activated += new System.EventHandler(this.frm102x_Activated);
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.frm102x_Closing);
+			this.Activated += new System.EventHandler(this.IoMonitorForm_Activated);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.IoMonitorForm_Closing);
 			this.tabMonitor.ResumeLayout(false);
 			this.tbAlarm.ResumeLayout(false);
 			this.tbAlarm.PerformLayout();

@@ -179,7 +179,7 @@ namespace LANNOTRA
             }
         }
 
-        private void frm102x_Activated(object sender, EventArgs e)
+        private void IoMonitorForm_Activated(object sender, EventArgs e)
         {
             // Activated fires every time the form regains focus. frmActivated makes the flags get
             // set on the first activation only.
@@ -196,7 +196,7 @@ namespace LANNOTRA
         /// close is never cancelled. If Io.updateFinished is still false, timer1_Tick repeats the
         /// same shutdown steps later.
         /// </summary>
-        private void frm102x_Closing(object sender, CancelEventArgs e)
+        private void IoMonitorForm_Closing(object sender, CancelEventArgs e)
         {
             runFlag = false;
             // Cleared so a later run has to complete a fresh first update.

@@ -1339,7 +1339,7 @@ namespace LANNOTRA
 		/// The button Tag picks the channel. The value 1 selects the high-limit latch. A Tag not
 		/// listed here sends nothing.
 		/// </summary>
-		private void Clear_Hih_Latch(object sender, System.EventArgs e)
+		private void Clear_High_Latch(object sender, System.EventArgs e)
 		{
             string tag = ((Button)sender).Tag.ToString();
             short ret = 0;
@@ -3127,7 +3127,7 @@ namespace LANNOTRA
             this.btnHClearTempF.TabIndex = 253;
             this.btnHClearTempF.Tag = "TemperatureF";
             this.btnHClearTempF.Text = "Clear Latch";
-            this.btnHClearTempF.Click += new System.EventHandler(this.Clear_Hih_Latch);
+            this.btnHClearTempF.Click += new System.EventHandler(this.Clear_High_Latch);
             // 
             // label7
             // 
@@ -3279,7 +3279,7 @@ namespace LANNOTRA
             this.btnHClearDewF.TabIndex = 237;
             this.btnHClearDewF.Tag = "DewF";
             this.btnHClearDewF.Text = "Clear Latch";
-            this.btnHClearDewF.Click += new System.EventHandler(this.Clear_Hih_Latch);
+            this.btnHClearDewF.Click += new System.EventHandler(this.Clear_High_Latch);
             // 
             // btnExit
             // 
@@ -3353,7 +3353,7 @@ namespace LANNOTRA
             this.btnHClearHumid.TabIndex = 154;
             this.btnHClearHumid.Tag = "Humidity";
             this.btnHClearHumid.Text = "Clear Latch";
-            this.btnHClearHumid.Click += new System.EventHandler(this.Clear_Hih_Latch);
+            this.btnHClearHumid.Click += new System.EventHandler(this.Clear_High_Latch);
             // 
             // btnLClearO2
             // 
@@ -3397,7 +3397,7 @@ namespace LANNOTRA
             this.btnHClearDewC.TabIndex = 155;
             this.btnHClearDewC.Tag = "DewC";
             this.btnHClearDewC.Text = "Clear Latch";
-            this.btnHClearDewC.Click += new System.EventHandler(this.Clear_Hih_Latch);
+            this.btnHClearDewC.Click += new System.EventHandler(this.Clear_High_Latch);
             // 
             // lbHAlarmHumid
             // 
@@ -3421,7 +3421,7 @@ namespace LANNOTRA
             this.btnHClearTempC.TabIndex = 153;
             this.btnHClearTempC.Tag = "TemperatureC";
             this.btnHClearTempC.Text = "Clear Latch";
-            this.btnHClearTempC.Click += new System.EventHandler(this.Clear_Hih_Latch);
+            this.btnHClearTempC.Click += new System.EventHandler(this.Clear_High_Latch);
             // 
             // txtLLimitDewF
             // 
