@@ -18,7 +18,6 @@ namespace LANNOTRA
         {
             string ctrlName = string.Empty;
             string ctrlText = string.Empty;
-            string txt = string.Empty;
             try
             {
                 foreach (Control ctrl in this.Controls)
@@ -216,10 +215,7 @@ namespace LANNOTRA
                     // Modbus pool.
                     if (!(Io.useProtocol < 1))
                     {
-                        if (!Io.hasModbusTable)
-                            Io.SaveModbusPool(true, false);
-                        else
-                            Io.SaveModbusPool(true, false);
+                        Io.SaveModbusPool(true, false);
                     }
                     if (Io.useProtocol < 1)
                         Io.SaveDCONPool(true, false);
@@ -253,10 +249,7 @@ namespace LANNOTRA
                 {
                     if (!(Io.useProtocol < 1))
                     {
-                        if (!Io.hasModbusTable)
-                            Io.SaveModbusPool(true, false);
-                        else
-                            Io.SaveModbusPool(true, false);
+                        Io.SaveModbusPool(true, false);
                     }
                     if (Io.useProtocol < 1)
                         Io.SaveDCONPool(true, false);

@@ -228,8 +228,8 @@ namespace LANNOTRA
             InitializeComponent();
 			EventCenter.ProtocolChangedEvent += OnProtocolChanged;
 
-			Assembly ass1 = Assembly.GetExecutingAssembly();
-			AssemblyName assName = ass1.GetName();
+			Assembly assembly = Assembly.GetExecutingAssembly();
+			AssemblyName assName = assembly.GetName();
 			assemName = assName.Name;
 			assemVer = assName.Version.ToString();
             gIO = io;
@@ -327,7 +327,7 @@ namespace LANNOTRA
 			{
 				if (gIO.module.ID.IndexOf("WF") >= 0)
 				{
-					wifiCtrl = new wifiCtrl.wifiConfig((CIO)gIO, OfflineFlag);
+					wifiCtrl = new wifiCtrl.wifiConfig(gIO, OfflineFlag);
 					this.tabAI.TabPages[0].Controls.Add(wifiCtrl);
 					wifiCtrl.LoadConfig();
 				}
@@ -520,7 +520,7 @@ namespace LANNOTRA
 			if (gIO.isRemote)
 				protocol = gIO.wantSetProtocol;
 			else
-				protocol = (int)gIO.useProtocol;
+				protocol = gIO.useProtocol;
 
 			this.useDataFormat = (short)(gIO.FF & 3);
 		}
@@ -800,8 +800,6 @@ namespace LANNOTRA
             ret = AIProtocol.SetDL30xAlarmLimit(gIO, ref cmd, this.ChDewF, 0, l);
 
             ret = 0;
-            short type = 0;
-            short low = 0;
             cmd = new CmdDebug("SetBuzzerInterval");
 
             // Text that is not a whole number sends nothing; the read below shows the module's value.
@@ -1006,18 +1004,16 @@ namespace LANNOTRA
 		/// </summary>
 		private void getDOAlarmON()
 		{
-			short ret = 0;
-			short DO = 0;
 			uint hLimit = 0;
 			uint lLimit = 0;
             byte[] limitH = new byte[AICh];
             byte[] limitL = new byte[AICh];
-            short type = 0;
+            short ret = 0;
 			CmdDebug cmd = new CmdDebug("GetAIAlarmON_HiLo");
 
             activated = false;
-            type = AIProtocol.GetAIAlarmON_HiLo(gIO, ref cmd, -1, ref hLimit, ref lLimit, limitH, limitL);
-			if (type == 0)
+            ret = AIProtocol.GetAIAlarmON_HiLo(gIO, ref cmd, -1, ref hLimit, ref lLimit, limitH, limitL);
+			if (ret == 0)
 			{
 				if (ID.IndexOf("DL1050") >= 0)
 				{
@@ -1191,8 +1187,8 @@ namespace LANNOTRA
 			ret = AIProtocol.GetPower_Safe_AI(gIO, ref cmd, ref po, ref sa);
 			this.powerONValue = po;
 			this.safeValue = sa;
-            Protocol.Protocol.toBinary((uint)po, gIO.module.doCh, this.powerOnBit);
-            Protocol.Protocol.toBinary((uint)sa, gIO.module.doCh, this.safeBit);
+            Protocol.Protocol.toBinary(po, gIO.module.doCh, this.powerOnBit);
+            Protocol.Protocol.toBinary(sa, gIO.module.doCh, this.safeBit);
 
             for (int n = 0; n < DOCh; n++)
             {
@@ -1522,8 +1518,8 @@ namespace LANNOTRA
 		public void UpdateSummarize()
 		{
 			int index = 0;
-			string tmp1 = "VERSION = " + gIO.module.Firmware;
-            string tmp2 = "VERSION = " + gIO.module.configFirmware; 
+			string moduleVersion = "VERSION = " + gIO.module.Firmware;
+            string fileVersion = "VERSION = " + gIO.module.configFirmware; 
             #region Current Configurations
             if (gIO.operateMode == 0)
             {
@@ -1537,11 +1533,11 @@ namespace LANNOTRA
 						{
 							// cmdDescList follows the title lists index by index. An empty
 							// description means the setting is not shown.
-							string str2 = gIO.cmdDescList[index];
-							if (str2.Length > 0)
+							string desc = gIO.cmdDescList[index];
+							if (desc.Length > 0)
 							{
-								string str1 = string.Format("{0} = {1}", t, gIO.cmdDescList[index]);
-								lstIO.Items.Add(str1);
+								string line = string.Format("{0} = {1}", t, gIO.cmdDescList[index]);
+								lstIO.Items.Add(line);
 							}
 							index++;
 						}
@@ -1555,8 +1551,8 @@ namespace LANNOTRA
 						{
 							if (gIO.cmdDescList[index] != "")
 							{
-								var str1 = String.Format("{0} = {1}", i, gIO.cmdDescList[index]);
-								lstIO.Items.Add(str1);
+								var line = String.Format("{0} = {1}", i, gIO.cmdDescList[index]);
+								lstIO.Items.Add(line);
 							}
 							index++;
 						}
@@ -1567,11 +1563,11 @@ namespace LANNOTRA
             {
                 index = 0;
                 lstFile.Items.Clear();
-				lstFile.Items.Add(tmp2);
+				lstFile.Items.Add(fileVersion);
                 lstIO.Items.Clear();
 				if (!gIO.isOffline)
 				{
-					lstIO.Items.Add(tmp1);
+					lstIO.Items.Add(moduleVersion);
 				}
                 if (gIO.useProtocol < 1)
                 {
@@ -1584,30 +1580,30 @@ namespace LANNOTRA
 							// then skipped, but i still advances so it stays aligned with
 							// tempDescList.
 							index = -1;
-							var str = gIO.GetCmd(t, ref index);
+							gIO.GetCmd(t, ref index);
 							if (index != -1)
 							{
 								if (gIO.tempDescList[i] != "")
 								{
-									var tem = string.Format("{0} = {1}", t, gIO.tempDescList[i]);
+									var fileLine = string.Format("{0} = {1}", t, gIO.tempDescList[i]);
 									if (gIO.isOffline)
 									{
-										lstFile.Items.Add(tem);
+										lstFile.Items.Add(fileLine);
 									}
 									else
 									{
 										if (gIO.offlineTitleList.Count > 0 && gIO.cmdDescList.Count > 0)
 										{
-											var str2 = string.Format("{0} = {1}", t, gIO.cmdDescList[index]);
-											if (str2 != tem)
+											var moduleLine = string.Format("{0} = {1}", t, gIO.cmdDescList[index]);
+											if (moduleLine != fileLine)
 											{
-												lstIO.Items.Add(">> " + str2);
-												lstFile.Items.Add(">> " + tem);
+												lstIO.Items.Add(">> " + moduleLine);
+												lstFile.Items.Add(">> " + fileLine);
 											}
 											else
 											{
-												lstIO.Items.Add(str2);
-												lstFile.Items.Add(tem);
+												lstIO.Items.Add(moduleLine);
+												lstFile.Items.Add(fileLine);
 											}
 										}
 									}
@@ -1630,30 +1626,30 @@ namespace LANNOTRA
 								// In this branch, index walks modGETTitleList, tempDescList and
 								// cmdDescList together, so all three must be the same length or
 								// this throws.
-								var tem = string.Format("{0} = {1}", t, gIO.tempDescList[index]);
+								var fileLine = string.Format("{0} = {1}", t, gIO.tempDescList[index]);
 								if (gIO.isOffline)
 								{
 									if (gIO.tempDescList[index] != "")
 									{
-										lstFile.Items.Add(tem);
+										lstFile.Items.Add(fileLine);
 									}
 								}
 								else
 								{
 									if (gIO.modGETTitleList.Count > 0 && gIO.cmdDescList.Count > 0)
 									{
-										var str2 = string.Format("{0} = {1}", t, gIO.cmdDescList[index]);
+										var moduleLine = string.Format("{0} = {1}", t, gIO.cmdDescList[index]);
 										if (gIO.tempDescList[index] != "" && gIO.cmdDescList[index] != "")
 										{
-											if (str2 != tem)
+											if (moduleLine != fileLine)
 											{
-												lstIO.Items.Add(">> " + str2);
-												lstFile.Items.Add(">> " + tem);
+												lstIO.Items.Add(">> " + moduleLine);
+												lstFile.Items.Add(">> " + fileLine);
 											}
 											else
 											{
-												lstIO.Items.Add(str2);
-												lstFile.Items.Add(tem);
+												lstIO.Items.Add(moduleLine);
+												lstFile.Items.Add(fileLine);
 											}
 										}
 									}
@@ -1965,7 +1961,6 @@ namespace LANNOTRA
         {
             string name = String.Empty;
             string msg = String.Empty;
-            string msg2 = String.Empty;
 
             try
             {
@@ -2104,10 +2099,10 @@ namespace LANNOTRA
 		/// </summary>
 		public uint RunMonitor()
 		{
-			int test = 0;
+			int step = 0;
 
-            string[] strCfg1 = new string[] { "DCON", "Software Configuration", "AA = Base + 16", "INIT True" };
-            string[] strCfg2 = new string[] { "Modbus RTU", "Hardware Configuration", "AA = Base", "INIT False" };
+            string[] switchOnText = new string[] { "DCON", "Software Configuration", "AA = Base + 16", "INIT True" };
+            string[] switchOffText = new string[] { "Modbus RTU", "Hardware Configuration", "AA = Base", "INIT False" };
             bool usePriratorComm = false;
 			if (runFlag)
 			{
@@ -2118,56 +2113,56 @@ namespace LANNOTRA
 
                 try
 				{
-					test = 0;
+					step = 0;
 
                     if (ID.IndexOf("CL")>=0)
                     {
                         if (gIO.useProtocol != 2)
                         {
-                            test = 0;
+                            step = 0;
                             this.dipSW.UpdateDipSwich(this.dipArray, ref this.hardwareAddress, ref this.hardwareConfig, ref this.hardwareFormat, ref this.hardwareTypeCode,ref usePriratorComm);
-                            test = 1;
+                            step = 1;
                             this.ioConfig.UpdateHardwareConfigUI(this.hardwareConfig); 
-						    test = 101;
+						    step = 101;
 						    // A switch value of 1 selects the first text set and 0 the second.
 						    // Switch 0, for example, reads "DCON" or "Modbus RTU".
 						    if (dipArray[3] == 1)
-							    this.lbBit[3].Text = strCfg1[3];
+							    this.lbBit[3].Text = switchOnText[3];
 						    else
-							    this.lbBit[3].Text = strCfg2[3];
+							    this.lbBit[3].Text = switchOffText[3];
 
 						    if (dipArray[2] == 1)
-							    this.lbBit[2].Text = strCfg1[2];
+							    this.lbBit[2].Text = switchOnText[2];
 						    else
-							    this.lbBit[2].Text = strCfg2[2];
+							    this.lbBit[2].Text = switchOffText[2];
 
 						    if (dipArray[1] == 1)
-							    this.lbBit[1].Text = strCfg1[1];
+							    this.lbBit[1].Text = switchOnText[1];
 						    else
-							    this.lbBit[1].Text = strCfg2[1];
+							    this.lbBit[1].Text = switchOffText[1];
 
 						    if (dipArray[0] == 1)
-							    this.lbBit[0].Text = strCfg1[0];
+							    this.lbBit[0].Text = switchOnText[0];
 						    else
-							    this.lbBit[0].Text = strCfg2[0];
+							    this.lbBit[0].Text = switchOffText[0];
                         }
                     }
 
 					ReadAI();
-					test = 1;
+					step = 1;
 					UpdateAlarmDO();
-					test = 2;
+					step = 2;
 					getDOAlarmON();
-					test = 3;
+					step = 3;
 					wdt.UpdateWDT();
-					test = 4;
+					step = 4;
 					log.UpdateLogStatus();
                     if (gIO.isOffline)
                         Thread.Sleep(10);
 				}
 				catch (Exception ex)
 				{
-					this.statusBar.Text = "RunMonitor Exception at step  "+ test.ToString()+"  "+ ex.Message;
+					this.statusBar.Text = "RunMonitor Exception at step  "+ step.ToString()+"  "+ ex.Message;
 				}
 
                 gIO.oneLoopTime = gIO.GetTicks() - startLoopTime;
@@ -2209,14 +2204,7 @@ namespace LANNOTRA
                 {
                     if (gIO.useProtocol >= 1)
                     {
-                        if (!gIO.hasModbusTable)
-                        {
-                            gIO.SaveModbusPool(true, false);
-                        }
-                        else
-                        {
-							gIO.SaveModbusPool(true, false);
-                        }
+                        gIO.SaveModbusPool(true, false);
                     }
                     if (gIO.useProtocol < 1)
                     {
@@ -2247,14 +2235,7 @@ namespace LANNOTRA
 				{
 					if (gIO.useProtocol >= 1)
 					{
-						if (!gIO.hasModbusTable)
-						{
-							gIO.SaveModbusPool(true, false);
-						}
-						else
-						{
-							gIO.SaveModbusPool(true, false);
-						}
+						gIO.SaveModbusPool(true, false);
 					}
 					if (gIO.useProtocol < 1)
 					{
@@ -2450,7 +2431,7 @@ namespace LANNOTRA
 			if (tb.Focused && tb.Text != "" && Var.IsNumeric(tb.Text))
 			{
 				value = Utility.Utility.CToF(Convert.ToSingle(tb.Text));
-				string tag = ((TextBox)sender).Tag.ToString();
+				string tag = tb.Tag.ToString();
 				switch (tag)
 				{
 					case "LoTC":
@@ -2483,7 +2464,7 @@ namespace LANNOTRA
 			if (tb.Focused && tb.Text != "" && Var.IsNumeric(tb.Text))
 			{
 				value = Utility.Utility.FToC(Convert.ToSingle(tb.Text));
-				string tag = ((TextBox)sender).Tag.ToString();
+				string tag = tb.Tag.ToString();
 				switch (tag)
 				{
 					case "LoTF":

@@ -59,7 +59,6 @@ namespace LANNOTRA
 		public bool updateFinished = true;
 		public bool quit;
 		public bool hasFinishFirstUpdate;
-		public bool hasModbusTable;
 		public int operateMode;
 		public List<string> offlineTitleList = new List<string>();
 		public List<string> offlineCmdList = new List<string>();
