@@ -1002,7 +1002,7 @@ namespace LANNOTRA
 		/// white otherwise. The limit arrays are sized by AICh and indexed by the channel fields,
 		/// so every channel number must stay below AICh.
 		/// </summary>
-		private void getDOAlarmON()
+		private void GetAIAlarmON()
 		{
 			uint hLimit = 0;
 			uint lLimit = 0;
@@ -2152,7 +2152,7 @@ namespace LANNOTRA
 					step = 1;
 					UpdateAlarmDO();
 					step = 2;
-					getDOAlarmON();
+					GetAIAlarmON();
 					step = 3;
 					wdt.UpdateWDT();
 					step = 4;
